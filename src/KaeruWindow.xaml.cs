@@ -49,12 +49,12 @@ namespace EyeSaver10
 			NativeMethods.APPBARDATA abd = new NativeMethods.APPBARDATA();
 			abd.cbSize = Marshal.SizeOf(abd);
 			abd.hWnd = NativeMethods.FindWindow(Properties.Resources.SHELL_TRAYYEND, null);
-			if (!NativeMethods.SHAppBarMessage((int)define.ABM.GETTASKBARPOS, ref abd))
+			if (!NativeMethods.SHAppBarMessage(define.ABM_GETTASKBARPOS, ref abd))
 			{
 				return;
 			}
 			NativeMethods.RECT rcMonitor = new NativeMethods.RECT();
-			uint flag = NativeMethods.SystemParametersInfo(define.SPI_GETWORKAREA, 0, ref rcMonitor, 0);
+			int flag = NativeMethods.SystemParametersInfo(define.SPI_GETWORKAREA, 0, ref rcMonitor, 0);
 			if (flag == 0)
 			{
 				return;
@@ -68,28 +68,28 @@ namespace EyeSaver10
 			kaeruWindow.Height = KaeruHeight * 30 + 220;
 			switch (abd.uEdge)
 			{
-				case (int)define.ABE.BOTTOM:
+				case define.ABE_BOTTOM:
 				//下側
-				kaeruWindow.Top = (iMonitorHeight - (kaeruWindow.Height + 10)) + abd.rc.Bottom;
+				kaeruWindow.Top = (iMonitorHeight - (kaeruWindow.Height + 10));
 				kaeruWindow.Left = 0;
 				kaeruWindow.Width = iMonitorLeft;
 				break;
-				case (int)define.ABE.LEFT:
+				case define.ABE_LEFT:
 				//左側
 				kaeruWindow.Top = (iMonitorHeight - (kaeruWindow.Height + 10));
 				// With the taskbar on the left, the window starts at the taskbar's right edge.
 				kaeruWindow.Left = abd.rc.Right;
 				kaeruWindow.Width = iMonitorLeft;
 				break;
-				case (int)define.ABE.RIGHT:
+				case define.ABE_RIGHT:
 				//右側
 				kaeruWindow.Top = (iMonitorHeight - (kaeruWindow.Height + 10));
 				kaeruWindow.Left = 0;
 				kaeruWindow.Width = iMonitorLeft;
 				break;
-				case (int)define.ABE.TOP:
+				case define.ABE_TOP:
 				//上側
-				kaeruWindow.Top = (iMonitorHeight - (kaeruWindow.Height + 10));
+				kaeruWindow.Top = (iMonitorHeight - (kaeruWindow.Height + 10)) + abd.rc.Bottom;
 				kaeruWindow.Left = 0;
 				kaeruWindow.Width = iMonitorLeft;
 				break;
@@ -192,7 +192,7 @@ namespace EyeSaver10
 		/// <returns></returns>
 		private IntPtr WndProc( IntPtr hwnd, int msg, IntPtr wParam, IntPtr lParam, ref bool handled )
 		{
-			if( msg == (int)define.WM.WININICHANGE ) 
+			if( msg == define.WM_SETTINGCHANGE ) 
 			{
 				// Only these two wParam values raise the event; every other setting change is
 				// ignored.
