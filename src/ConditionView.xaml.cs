@@ -22,8 +22,6 @@ namespace EyeSaver10
 		// 作業状況
 		private CondtionWorkModel conditionWorkModel;
 
-		private HwndSource hwndSource;
-
 		#endregion
 
 		#region Constructor
@@ -101,8 +99,7 @@ namespace EyeSaver10
 		/// <param name="e"></param>
 		private void conditionView_Loaded(object sender, RoutedEventArgs e)
 		{
-			this.hwndSource = HwndSource.FromHwnd(new WindowInteropHelper(this).Handle);
-			this.hwndSource.AddHook(new HwndSourceHook(this.WndProc));
+			HwndSource.FromHwnd(new WindowInteropHelper(this).Handle).AddHook(new HwndSourceHook(this.WndProc));
 		}
 
 		/// <summary>
