@@ -339,13 +339,15 @@ namespace EyeSaver10
 		/// <param name="e"></param>
 		private void toolStripMenuItem_Kaeru_Click(object sender, EventArgs e)
 		{
-			// Toggles the frog from the menu; this path attaches neither the size-change nor the
-			// click handler, so such a frog ignores clicks.
+			// Toggles the frog from the menu; the size-change and click handlers are attached as
+			// for the frog the work model shows.
 			if (this.kaeruWindow == null)
 			{
 				this.kaeruWindow = new KaeruWindow();
 				this.kaeruWindow.MakeStoryBord(this.settingModel.ImageSize);
 				this.kaeruWindow.Show();
+				this.kaeruWindow.KaeruSettingChane += new System.EventHandler(this.OnKaeruSettingCahnge);
+				this.kaeruWindow.KaeruClick += new System.EventHandler(this.OnKaeruClick);
 			}
 			else
 			{
@@ -447,6 +449,8 @@ namespace EyeSaver10
 		{
 			// Each 500 ms tick alternates the two icons, so one full flap takes one second.
 			this.isKaeruIconL = !this.isKaeruIconL;
+			// The icon shown until now is disposed once replaced, so its handle is freed at once.
+			System.Drawing.Icon oldIcon = this.notifyIcon.Icon;
 
 			if (this.isKaeruIconL)
 			{
@@ -458,6 +462,7 @@ namespace EyeSaver10
 			{
 				this.notifyIcon.Icon = Resources.KaeruIconR;
 			}
+			oldIcon.Dispose();
 		}
 
 		/// <summary>
