@@ -65,14 +65,14 @@ namespace EyeSaver10
             dispatcherTimer = new DispatcherTimer(DispatcherPriority.Normal);
             // The counters below count ticks, not milliseconds, so the real delay depends on how
             // often the dispatcher actually fires.
-            dispatcherTimer.Interval = new TimeSpan(0, 0, 0, 0, 10);
+            dispatcherTimer.Interval = new TimeSpan(0, 0, 0, 0, define.KAERUCTRL_MILLI_SPAN);
             dispatcherTimer.Tick += new EventHandler(dispatcherTimer_Tick);
             dispatcherTimer.Start();
             Random random = new Random();
             // Next(40, 300) gives 40 to 299 ticks, about 0.4 to 3 seconds at the nominal 10 ms.
-            intervalMouth = random.Next(40, 300);
-            intervalHands = random.Next(40, 300);
-            intervalEyes = random.Next(40, 300);
+            intervalMouth = random.Next(define.KAERUCTRL_INTERVAL_MIN, define.KAERUCTRL_INTERVAL_MAX);
+            intervalHands = random.Next(define.KAERUCTRL_INTERVAL_MIN, define.KAERUCTRL_INTERVAL_MAX);
+            intervalEyes = random.Next(define.KAERUCTRL_INTERVAL_MIN, define.KAERUCTRL_INTERVAL_MAX);
         }
 
         private void animateEyes()
@@ -98,19 +98,19 @@ namespace EyeSaver10
             // 41st tick.
             if (intervalEyes < 0) 
             {
-                intervalEyes = random.Next(40, 300);
+                intervalEyes = random.Next(define.KAERUCTRL_INTERVAL_MIN, define.KAERUCTRL_INTERVAL_MAX);
                 animateEyes();
             }
             intervalMouth--;
             if( intervalMouth < 0 )
             {
-                intervalMouth = random.Next( 40, 300 );
+                intervalMouth = random.Next( define.KAERUCTRL_INTERVAL_MIN, define.KAERUCTRL_INTERVAL_MAX );
                 animateMouth();
             }
             intervalHands--;
             if( intervalHands < 0 )
             {
-                intervalHands = random.Next( 40, 300 );
+                intervalHands = random.Next( define.KAERUCTRL_INTERVAL_MIN, define.KAERUCTRL_INTERVAL_MAX );
                 animateHands();
             }
         }

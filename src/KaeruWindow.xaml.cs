@@ -65,31 +65,31 @@ namespace EyeSaver10
 			int iMonitorLeft = (rcMonitor.Right - rcMonitor.Left);
 
 			// For example, KaeruHeight 2 gives 2 * 30 + 220 = 280.
-			kaeruWindow.Height = KaeruHeight * 30 + 220;
+			kaeruWindow.Height = KaeruHeight * define.KAERU_SIZE_RATIO + define.KAERU_SIZE_BASE;
 			switch (abd.uEdge)
 			{
 				case define.ABE_BOTTOM:
 				//下側
-				kaeruWindow.Top = (iMonitorHeight - (kaeruWindow.Height + 10));
+				kaeruWindow.Top = (iMonitorHeight - (kaeruWindow.Height + define.KAERUWINDOW_MARGIN));
 				kaeruWindow.Left = 0;
 				kaeruWindow.Width = iMonitorLeft;
 				break;
 				case define.ABE_LEFT:
 				//左側
-				kaeruWindow.Top = (iMonitorHeight - (kaeruWindow.Height + 10));
+				kaeruWindow.Top = (iMonitorHeight - (kaeruWindow.Height + define.KAERUWINDOW_MARGIN));
 				// With the taskbar on the left, the window starts at the taskbar's right edge.
 				kaeruWindow.Left = abd.rc.Right;
 				kaeruWindow.Width = iMonitorLeft;
 				break;
 				case define.ABE_RIGHT:
 				//右側
-				kaeruWindow.Top = (iMonitorHeight - (kaeruWindow.Height + 10));
+				kaeruWindow.Top = (iMonitorHeight - (kaeruWindow.Height + define.KAERUWINDOW_MARGIN));
 				kaeruWindow.Left = 0;
 				kaeruWindow.Width = iMonitorLeft;
 				break;
 				case define.ABE_TOP:
 				//上側
-				kaeruWindow.Top = (iMonitorHeight - (kaeruWindow.Height + 10)) + abd.rc.Bottom;
+				kaeruWindow.Top = (iMonitorHeight - (kaeruWindow.Height + define.KAERUWINDOW_MARGIN)) + abd.rc.Bottom;
 				kaeruWindow.Left = 0;
 				kaeruWindow.Width = iMonitorLeft;
 				break;
@@ -97,7 +97,7 @@ namespace EyeSaver10
 
 			kaeruControl.Height = kaeruWindow.Height;
 			// For example, height 280 gives width 240.8.
-			kaeruControl.Width = kaeruControl.Height * 0.86;
+			kaeruControl.Width = kaeruControl.Height * define.KAERU_RATIO;
 
 			// Starting at the right edge gives the walk its starting Left value.
 			Canvas.SetLeft(kaeruControl, kaeruWindow.Width - kaeruControl.Width);
@@ -109,7 +109,7 @@ namespace EyeSaver10
 
 			// With no From value, the animation runs from the Left set above to 0 over 8 s.
 			// AutoReverse and Forever then make a 16 s round trip that repeats.
-			LinearDoubleKeyFrame frame2 = new LinearDoubleKeyFrame( 0.0, KeyTime.FromTimeSpan( TimeSpan.FromMilliseconds( 8000.0 ) ) );
+			LinearDoubleKeyFrame frame2 = new LinearDoubleKeyFrame( 0.0, KeyTime.FromTimeSpan( TimeSpan.FromMilliseconds( define.KAERU_WALK_TIME ) ) );
 			this.animation.KeyFrames.Add(frame2);
 
 			Storyboard.SetTargetName(this.animation, kaeruControl.Name );
@@ -197,7 +197,7 @@ namespace EyeSaver10
 				// Only these two wParam values raise the event; every other setting change is
 				// ignored.
 				if( wParam.Equals( (IntPtr)define.SPI_SETWORKAREA ) 
-					|| wParam.Equals( (IntPtr)24 ) )
+					|| wParam.Equals( (IntPtr)define.SPI_ICONVERTICALSPACING ) )
 				{
 					OnKaeruSettingChange( new EventArgs() );
 				}
