@@ -60,9 +60,8 @@ namespace EyeSaver10
 				return;
 			}
 
-			// iMonitorLeft holds the work-area width, not a left edge.
 			int iMonitorHeight = (rcMonitor.Bottom - rcMonitor.Top);
-			int iMonitorLeft = (rcMonitor.Right - rcMonitor.Left);
+			int iMonitorWidth = (rcMonitor.Right - rcMonitor.Left);
 
 			// For example, KaeruHeight 2 gives 2 * 30 + 220 = 280.
 			kaeruWindow.Height = KaeruHeight * define.KAERU_SIZE_RATIO + define.KAERU_SIZE_BASE;
@@ -72,26 +71,26 @@ namespace EyeSaver10
 				//下側
 				kaeruWindow.Top = (iMonitorHeight - (kaeruWindow.Height + define.KAERUWINDOW_MARGIN));
 				kaeruWindow.Left = 0;
-				kaeruWindow.Width = iMonitorLeft;
+				kaeruWindow.Width = iMonitorWidth;
 				break;
 				case define.ABE_LEFT:
 				//左側
 				kaeruWindow.Top = (iMonitorHeight - (kaeruWindow.Height + define.KAERUWINDOW_MARGIN));
 				// With the taskbar on the left, the window starts at the taskbar's right edge.
 				kaeruWindow.Left = abd.rc.Right;
-				kaeruWindow.Width = iMonitorLeft;
+				kaeruWindow.Width = iMonitorWidth;
 				break;
 				case define.ABE_RIGHT:
 				//右側
 				kaeruWindow.Top = (iMonitorHeight - (kaeruWindow.Height + define.KAERUWINDOW_MARGIN));
 				kaeruWindow.Left = 0;
-				kaeruWindow.Width = iMonitorLeft;
+				kaeruWindow.Width = iMonitorWidth;
 				break;
 				case define.ABE_TOP:
 				//上側
 				kaeruWindow.Top = (iMonitorHeight - (kaeruWindow.Height + define.KAERUWINDOW_MARGIN)) + abd.rc.Bottom;
 				kaeruWindow.Left = 0;
-				kaeruWindow.Width = iMonitorLeft;
+				kaeruWindow.Width = iMonitorWidth;
 				break;
 			}
 
@@ -109,8 +108,7 @@ namespace EyeSaver10
 
 			// With no From value, the animation runs from the Left set above to 0 over 8 s.
 			// AutoReverse and Forever then make a 16 s round trip that repeats.
-			LinearDoubleKeyFrame frame2 = new LinearDoubleKeyFrame( 0.0, KeyTime.FromTimeSpan( TimeSpan.FromMilliseconds( define.KAERU_WALK_TIME ) ) );
-			this.animation.KeyFrames.Add(frame2);
+			this.animation.KeyFrames.Add( new LinearDoubleKeyFrame( 0.0, KeyTime.FromTimeSpan( TimeSpan.FromMilliseconds( define.KAERU_WALK_TIME ) ) ) );
 
 			Storyboard.SetTargetName(this.animation, kaeruControl.Name );
 			Storyboard.SetTarget( this.animation, kaeruControl );
